@@ -301,7 +301,7 @@ public class LevelPageController : MonoBehaviour
 	}
     public void checksound8()
     {
-        completeGame8 = PlayerPrefs.GetInt("completeGame8");
+        completeGame8 = PlayerPrefs.GetInt("completeGame88");
         if (completeGame8 == 1)
         {
             Down();

@@ -56,7 +56,7 @@ public class PetrolDest : MonoBehaviour
             anim.enabled = true;
             // 114.95 is a full gauge, the same value ProgressBar_petrol sets in Start.
             ProgressBar_petrol.yakit = 114.95f;
-            PetrolAudio.instance2.Audio();
+            AudioManager.instance1.Audio();
         }
     }
 
