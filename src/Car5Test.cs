@@ -113,7 +113,7 @@ public class Car5Test : MonoBehaviour
         suspensionchecker = PlayerPrefs.GetInt("suspensionchecker1");
         if (suspensionchecker == 1)
         {
-            suspensionvalue = PlayerPrefs.GetFloat("suspensionvalue7");
+            suspensionvalue = PlayerPrefs.GetFloat("suspensionvalue8");
             sus.angle = 90;
             frontwheel.suspension = sus;
             backwheel.suspension = sus;

@@ -117,7 +117,7 @@ public class Car6Test : MonoBehaviour
         suspensionchecker = PlayerPrefs.GetInt("suspensionchecker1");
         if (suspensionchecker == 1)
         {
-            suspensionvalue = PlayerPrefs.GetFloat("suspensionvalue7");
+            suspensionvalue = PlayerPrefs.GetFloat("suspensionvalue8");
             sus.angle = 90;
             frontwheel.suspension = sus;
             backwheel.suspension = sus;

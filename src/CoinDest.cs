@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Coin pickup. When the car touches it, the score scripts count it on their next Update, and it
-/// destroys itself.
+/// Coin pickup. When the car touches it, the score script that the scene holds counts it on its next
+/// Update, and it destroys itself.
 /// </summary>
 public class CoinDest : MonoBehaviour
 {
@@ -10,8 +10,14 @@ public class CoinDest : MonoBehaviour
     {
         if (col.gameObject.tag == "car")
         {
-            ScoreDisplay.scorebool = true;
-            Score_Script.scorebool = true;
+            if (FindObjectOfType<ScoreDisplay>() != null)
+            {
+                ScoreDisplay.scorebool = true;
+            }
+            if (FindObjectOfType<Score_Script>() != null)
+            {
+                Score_Script.scorebool = true;
+            }
             Destroy(gameObject);
         }
     }

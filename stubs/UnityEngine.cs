@@ -26,6 +26,13 @@ namespace UnityEngine
         {
             ((GameObject)target).kept = true;
         }
+
+        /// <summary>The first component of the type on an active object, skipping disabled behaviours; else null.</summary>
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            return GameObject.sceneObjects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>()
+                .FirstOrDefault(c => !(c is Behaviour behaviour) || behaviour.enabled);
+        }
     }
 
     public class GameObject : Object

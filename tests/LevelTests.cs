@@ -15,7 +15,10 @@ public class LevelTests : Play
         Save("enginechecker", 1);
         Save("updatedbrake3", 100);
         Save("brakespeedcheck", 1);
+        Save("suspensionchecker1", 1);
+        PlayerPrefs.SetFloat("suspensionvalue8", 0.75f);
         Run("open Level1", "CarController.addforceDown", "frames 1");
+        Assert.Equal(5.25f, PlayerPrefs.GetFloat("suspension38"));
         WheelJoint2D front = Get<WheelJoint2D>("car/frontwheel");
         WheelJoint2D back = Get<WheelJoint2D>("car/backwheel");
         Assert.True(front.useMotor && back.useMotor);
@@ -104,6 +107,11 @@ public class LevelTests : Play
         Assert.Equal(2, Saved("highscore7"));
         Assert.Equal("1", Get<Text>("score/scoreText").text);
         Assert.Throws<ArgumentException>(() => Host.Find("coin"));
+
+        Run("open Level9", "frames 2");
+        Assert.Equal(2, Saved("highscore7"));
+        Run("touch coin car", "frames 1", "open Level1", "frames 2");
+        Assert.Equal(5, Saved("highscore7"));
     }
 
     [Fact]
