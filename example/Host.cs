@@ -128,7 +128,7 @@ public static class Host
 
     static List<MonoBehaviour> Scripts()
     {
-        return GameObject.sceneObjects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(s => s.enabled).ToList();
+        return UnityEngine.Object.FindObjectsOfType<MonoBehaviour>().ToList();
     }
 
     static GameObject Tagged(string tag)

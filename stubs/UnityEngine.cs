@@ -30,8 +30,14 @@ namespace UnityEngine
         /// <summary>The first component of the type on an active object, skipping disabled behaviours; else null.</summary>
         public static T FindObjectOfType<T>() where T : Object
         {
+            return FindObjectsOfType<T>().FirstOrDefault();
+        }
+
+        /// <summary>The components of the type on active objects, skipping disabled behaviours.</summary>
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
             return GameObject.sceneObjects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>()
-                .FirstOrDefault(c => !(c is Behaviour behaviour) || behaviour.enabled);
+                .Where(c => !(c is Behaviour behaviour) || behaviour.enabled).ToArray();
         }
     }
 
