@@ -18,7 +18,7 @@ public class BackGrounDrun : MonoBehaviour
         Vector2 offset = mat.mainTextureOffset;
 
         // Only x scrolls; y keeps its current offset.
-        offset.x = transform.position.x / transform.localPosition.x / 5000f;
+        offset.x = transform.position.x / transform.localScale.x / 5000f;
         mat.mainTextureOffset = offset;
 
 

@@ -52,8 +52,9 @@ public class Car4Test : MonoBehaviour
         // This also doubles how often FixedUpdate runs per real second.
         Time.timeScale = 2;//en ganska hög hastighet i spelet
         ScoreDisplay.score = 0;//nollställer poängen i spelet
-        // highscore still holds the Inspector value here; the saved score is only read further
-        // down, so these resets depend on the scene setting.
+        // A saved highscore of 5 or more keeps the saved upgrades; below it, they reset to this
+        // car's base values.
+        highscore = PlayerPrefs.GetInt("highscore6");
         if(highscore < 5){//om highscore är mindre än 5 kommer de nollställa variabeln
             speedb = -800;
             
@@ -71,14 +72,12 @@ public class Car4Test : MonoBehaviour
             sus.angle = 90;
             PlayerPrefs.SetFloat("suspension38",sus.frequency);
         }
-         highscore = PlayerPrefs.GetInt("highscore6");
          updatespeed = PlayerPrefs.GetInt("updatespeed");
          speedf = PlayerPrefs.GetInt("speedffront7");
          enginechecker = PlayerPrefs.GetInt("enginechecker");
         if (enginechecker == 1)
         {
-            // The result is saved back, so each Start with enginechecker 1 adds updatespeed again
-            // unless reset above: 1000 + 200 gives 1200, then 1400.
+            // The result is saved back: 1000 + 200 gives 1200.
             speedf = speedf + updatespeed;
             PlayerPrefs.SetInt("speedffront7", speedf);
         }
@@ -89,7 +88,7 @@ public class Car4Test : MonoBehaviour
         sus.frequency = PlayerPrefs.GetFloat("suspension38");
         sus.angle = 90;
         // JointSuspension2D is a struct, so each wheel gets its own copy of sus as it is now, with
-        // the frequency read just above.
+        // the frequency read just above, or the reduced one below with the suspension upgrade.
         frontwheel.suspension = sus;
         backwheel.suspension = sus;
         suspensionchecker = PlayerPrefs.GetInt("suspensionchecker1");
@@ -97,11 +96,9 @@ public class Car4Test : MonoBehaviour
         {
             suspensionvalue = PlayerPrefs.GetFloat("suspensionvalue8");
             sus.angle = 90;
+            sus.frequency = sus.frequency - suspensionvalue;
             frontwheel.suspension = sus;
             backwheel.suspension =  sus;
-            // The wheels already hold copies of sus, so this lowered frequency reaches them only
-            // through the saved value on a later Start.
-            sus.frequency = sus.frequency - suspensionvalue;
             PlayerPrefs.SetFloat("suspension38", sus.frequency);
         }
         updatedbrake = PlayerPrefs.GetInt("updatedbrake3");
@@ -113,6 +110,14 @@ public class Car4Test : MonoBehaviour
             // which becomes motor speed 900.
             speedb = speedb - updatedbrake;
             PlayerPrefs.SetInt("speedb5", speedb);
+        }
+        // Past the resets above, the saved values now hold the bought upgrades, so each flag is
+        // cleared and the upgrade is not added again on the next Start.
+        if (highscore >= 5)
+        {
+            PlayerPrefs.SetInt("enginechecker", 0);
+            PlayerPrefs.SetInt("suspensionchecker1", 0);
+            PlayerPrefs.SetInt("brakespeedcheck", 0);
         }
     }
     public void startGame(){

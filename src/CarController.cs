@@ -71,8 +71,9 @@ public class CarController : MonoBehaviour
 
         ScoreDisplay.score = 0;
 
-        // highscore is still the Inspector value here, because the saved one is read only further
-        // down.
+        // A saved highscore of 5 or more keeps the saved upgrades; below it, they reset to this
+        // car's base values.
+        highscore = PlayerPrefs.GetInt("highscore6");
         if (highscore<5)
         {
             speedb = -800;
@@ -93,15 +94,13 @@ public class CarController : MonoBehaviour
             PlayerPrefs.SetFloat("suspension38", sus.frequency);
             sus.frequency = PlayerPrefs.GetFloat("suspension38");
         }
-        highscore = PlayerPrefs.GetInt("highscore6");
 
         updatespeed = PlayerPrefs.GetInt("updatespeed");
         speedf = PlayerPrefs.GetInt("speedffront7");
         enginechecker = PlayerPrefs.GetInt("enginechecker");
         if (enginechecker == 1)
         {
-            // The sum is written back, so each Start with enginechecker at 1 adds updatespeed
-            // again: 1000 + 200 = 1200, then 1400.
+            // The sum is written back: 1000 + 200 = 1200.
             speedf = speedf + updatespeed;
             PlayerPrefs.SetInt("speedffront7", speedf);
         }
@@ -110,8 +109,8 @@ public class CarController : MonoBehaviour
         sus.frequency = PlayerPrefs.GetFloat("suspension38");
 
         sus.angle = 90;
-        // JointSuspension2D is a struct, so the wheels get a copy. The reduced frequency below
-        // reaches them only through the saved value on a later Start.
+        // JointSuspension2D is a struct, so the wheels get a copy; with the suspension upgrade
+        // they get the reduced one below.
         frontwheel.suspension = sus;
         backwheel.suspension = sus;
         suspensionchecker = PlayerPrefs.GetInt("suspensionchecker1");
@@ -119,11 +118,11 @@ public class CarController : MonoBehaviour
         {
             suspensionvalue = PlayerPrefs.GetFloat("suspensionvalue8");
             sus.angle = 90;
+            // For example, 6.5 - 0.5 saves 6.
+            sus.frequency = sus.frequency - suspensionvalue;
             frontwheel.suspension = sus;
             backwheel.suspension = sus;
 
-            // For example, 6.5 - 0.5 saves 6.
-            sus.frequency = sus.frequency - suspensionvalue;
             PlayerPrefs.SetFloat("suspension38", sus.frequency);
 
 
@@ -139,6 +138,14 @@ public class CarController : MonoBehaviour
             // speedb is negative, so subtracting makes the brake speed larger: -800 - 200 = -1000.
             speedb = speedb - updatedbrake;
             PlayerPrefs.SetInt("speedb5", speedb);
+        }
+        // Past the resets above, the saved values now hold the bought upgrades, so each flag is
+        // cleared and the upgrade is not added again on the next Start.
+        if (highscore >= 5)
+        {
+            PlayerPrefs.SetInt("enginechecker", 0);
+            PlayerPrefs.SetInt("suspensionchecker1", 0);
+            PlayerPrefs.SetInt("brakespeedcheck", 0);
         }
     }
 
@@ -228,8 +235,9 @@ public class CarController : MonoBehaviour
         carstop = true;
         brakepressed.image.enabled = true;
         brake.image.enabled = false;
-        // addforcebool is left as it is, so a held gas still takes priority in FixedUpdate.
-        gaspressed.image.enabled = false;
+        // addforcebool is left as it is, so a held gas still takes priority in FixedUpdate and
+        // keeps its pressed image.
+        gaspressed.image.enabled = addforcebool;
     }
 
     public void StopCarUp()

@@ -53,6 +53,7 @@ public class PetrolDest : MonoBehaviour
         if (col.gameObject.tag == "car")
         {
             petrolbool = true;
+            startTime = Time.time;
             anim.enabled = true;
             // 114.95 is a full gauge, the same value ProgressBar_petrol sets in Start.
             ProgressBar_petrol.yakit = 114.95f;

@@ -29,12 +29,13 @@ public class ProgressBar_petrol : MonoBehaviour
         petrolempty1 = PlayerPrefs.GetFloat("petrolempty4");
         fueltext.enabled = false;
         fuel.enabled = false;
-        // When fuelchecker is 1, the saved drain drops by fuelValue on every Start, so the cut
-        // compounds. Example: 0.12 becomes 0.10, then 0.08 on the next load.
+        // When fuelchecker is 1, the saved drain drops by fuelValue once, and the flag is cleared.
+        // Example: 0.12 becomes 0.10.
         if (fuelchecker == 1)
         {
             petrolempty1 = petrolempty1 - fuelValue;
             PlayerPrefs.SetFloat("petrolempty4", petrolempty1);
+            PlayerPrefs.SetInt("fuelchecker", 0);
         }
         // While highscore6 is below 5, the drain resets to 0.12 per frame.
         if (highscore < 5)

@@ -16,10 +16,8 @@ public class ScoreDisplay : MonoBehaviour
     {
         highscore = PlayerPrefs.GetInt("highscore7");
         highscoreshow();
-        // Shown before the reset, so the text keeps the previous static score until the next
-        // point.
-        scoreshow();
         score = 0;
+        scoreshow();
 
     }
     // Update is called once per frame

@@ -15,10 +15,9 @@ public class Score_Script : MonoBehaviour
     void Start()
     {
         con = GameObject.FindWithTag("car").GetComponent<CarController>();
-        scoreshow();
-        // Statics survive scene loads, so scoreshow displays the previous scene's score until the
-        // next point.
+        // Statics survive scene loads, so the score is reset before it is shown.
         score = 0;
+        scoreshow();
         highscore=PlayerPrefs.GetInt("highscore7");
         highscoreshow();
     }

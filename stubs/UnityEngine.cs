@@ -156,6 +156,7 @@ namespace UnityEngine
         Transform parentTransform;
         internal readonly List<Transform> children = new List<Transform>();
         public Vector3 localPosition;
+        public Vector3 localScale = new Vector3(1f, 1f, 1f);
 
         /// <summary>The world position: the parent's position plus the local one.</summary>
         public Vector3 position

@@ -34,8 +34,44 @@ public class LevelTests : Play
 
         Run("CarController.StopCarUp", "frames 1");
         Assert.False(front.useMotor || back.useMotor);
-        Assert.Equal(6.5f, front.suspension.frequency);
+        Assert.Equal(5.75f, front.suspension.frequency);
         Assert.Equal(90f, back.suspension.angle);
+        Assert.Equal(4.25f, Get<WheelJoint2D>("car4/frontwheel").suspension.frequency);
+        Assert.Equal(5.25f, Get<WheelJoint2D>("car5/frontwheel").suspension.frequency);
+        Assert.Equal(5.25f, Get<WheelJoint2D>("car6/backwheel").suspension.frequency);
+
+        Run("open Level2", "CarController.addforceDown", "frames 1");
+        Assert.Equal(-1200f, Get<WheelJoint2D>("car/frontwheel").motor.motorSpeed);
+    }
+
+    [Fact]
+    public void PastTheResetsSavedUpgradesAreKeptAndABoughtOneIsAddedOnce()
+    {
+        Save("highscore6", 10);
+        Save("speedffront7", 1400);
+        Save("speedb5", -900);
+        PlayerPrefs.SetFloat("suspension38", 6f);
+        PlayerPrefs.SetFloat("petrolempty4", 0.12f);
+        Save("updatespeed", 200);
+        Save("enginechecker", 1);
+        Save("updatedbrake3", 100);
+        Save("brakespeedcheck", 1);
+        PlayerPrefs.SetFloat("suspensionvalue8", 0.5f);
+        Save("suspensionchecker1", 1);
+        PlayerPrefs.SetFloat("fuelValue", 0.02f);
+        Save("fuelchecker", 1);
+        foreach (string level in new[] { "open Level1", "open Level2" })
+        {
+            Run(level, "CarController.addforceDown", "Car4Test.addforceDown", "Car5Test.addforceDown", "Car6Test.addforceDown", "frames 1");
+            Assert.Equal(-1600f, Get<WheelJoint2D>("car/frontwheel").motor.motorSpeed);
+            Assert.Equal(-1600f, Get<WheelJoint2D>("car4/frontwheel").motor.motorSpeed);
+            Assert.Equal(-2400f, Get<WheelJoint2D>("car5/frontwheel").motor.motorSpeed);
+            Assert.Equal(-1600f, Get<WheelJoint2D>("car6/frontwheel").motor.motorSpeed);
+            Assert.Equal(5.5f, Get<WheelJoint2D>("car/backwheel").suspension.frequency);
+            Assert.Equal(5.5f, Get<WheelJoint2D>("car6/backwheel").suspension.frequency);
+            Assert.Equal(-1000, Saved("speedb5"));
+            Assert.Equal(0.1f, PlayerPrefs.GetFloat("petrolempty4"), 4);
+        }
     }
 
     [Fact]
@@ -198,6 +234,8 @@ public class LevelTests : Play
     {
         Run("open Level1", "move car 99 0", "frames 1");
         Assert.Equal(0.02f, Get<MeshRenderer>("car/background").material.mainTextureOffset.x, 4);
+        Run("move background 99 0", "frames 1");
+        Assert.Equal(0.0198f, Get<MeshRenderer>("car/background").material.mainTextureOffset.x, 4);
 
         Run("open MainMenu");
         Assert.True(Get<Animator>("animationDeactivate").enabled);
