@@ -241,6 +241,6 @@ public class Car5Test : MonoBehaviour
 
     public void suspensom()
     {
-        JointSuspension2D susofish = frontwheel.suspension;
+        JointSuspension2D sus = frontwheel.suspension;
     }
 }

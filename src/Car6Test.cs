@@ -247,6 +247,6 @@ public class Car6Test : MonoBehaviour
 
     public void suspensom()
     {
-        JointSuspension2D susofish = frontwheel.suspension;
+        JointSuspension2D sus = frontwheel.suspension;
     }
 }

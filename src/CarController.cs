@@ -250,6 +250,6 @@ public class CarController : MonoBehaviour
 
     public void suspensom()
     {
-        JointSuspension2D susofish = frontwheel.suspension;
+        JointSuspension2D sus = frontwheel.suspension;
     }
 }
