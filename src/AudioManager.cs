@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class AudioManager : MonoBehaviour
 {
-    #region aduio
+    #region audio
     /// <summary>
     /// Each Awake overwrites this, so the last AudioManager to wake is the one kept.
     /// </summary>
