@@ -15,9 +15,9 @@ public class CarHandler : MonoBehaviour
         bgsel = 1;
     }
 
-    public void selectcar(int a)
+    public void selectcar(int background)
     {
-        bgsel = a;
+        bgsel = background;
     }
 
 }
