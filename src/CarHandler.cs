@@ -5,7 +5,7 @@ public class CarHandler : MonoBehaviour
 
     void Awake()
     {
-       // Kept across scene loads so the chosen car survives into the game scene.
+       // Kept across scene loads so the chosen background survives into the game scene.
        DontDestroyOnLoad(this.gameObject);
     }
 
