@@ -371,10 +371,8 @@ public class GameController : MonoBehaviour {
         }
         else if (MainMenuController1.soundclick == 1)
         {
-            {
-                audio.mute = false;
-                audio.Play();
-            }
+            audio.mute = false;
+            audio.Play();
         }
 
     }

@@ -208,10 +208,8 @@ public class LevelPage2Controller : MonoBehaviour {
         }
         else if (MainMenuController1.soundclick == 1)
         {
-            {
-                audio.mute = false;
-                audio.Play();
-            }
+            audio.mute = false;
+            audio.Play();
         }
 
     }
