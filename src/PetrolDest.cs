@@ -23,7 +23,7 @@ public class PetrolDest : MonoBehaviour
         target01 = transform;
         anim = GetComponent<Animator>();
         anim.enabled = false;
-        journeyLength = Vector3.Distance(target01.transform.position, target02.transform.position);
+        journeyLength = Vector3.Distance(target01.position, target02.position);
         anim = GetComponent<Animator>();
     }
     void Update()
