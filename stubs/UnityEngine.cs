@@ -119,14 +119,8 @@ namespace UnityEngine
         public T GetComponentInChildren<T>()
         {
             T found = GetComponent<T>();
-            foreach (Transform child in transform.children.Where(c => c.gameObject.activeInHierarchy))
-            {
-                if (found == null)
-                {
-                    found = child.GetComponentInChildren<T>();
-                }
-            }
-            return found;
+            return found != null ? found : transform.children.Where(c => c.gameObject.activeInHierarchy)
+                .Select(c => c.GetComponentInChildren<T>()).FirstOrDefault(c => c != null);
         }
     }
 
